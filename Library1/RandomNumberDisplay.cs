@@ -10,9 +10,7 @@ namespace Library1
 
         public static void DisplayRandom()
         {
-            Random testRandom = new Random();
-            Console.WriteLine("Random number: {0}", testRandom.Next(1000));
-            testRandom = null;
+            Console.WriteLine("Random number: {0}", new Random().Next(1000));
         }
     }
 }
